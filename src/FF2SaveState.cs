@@ -120,12 +120,12 @@ namespace FF2_WSC_SaveState_Editor
 			
 			try
 			{
-				// FileMode.Create overwrites an existing .BAK file. It receives the current
-				// buffer, the same bytes that are written to the main file below.
+				// FileMode.Create overwrites an existing .BAK file. It receives backup, the bytes
+				// as they were when the file was opened.
 				if (doBackup)
 				{
 					stateFile = new BufferedStream(File.Open(BACKUP_FILE, FileMode.Create));
-					stateFile.Write(buffer, 0, buffer.Length);
+					stateFile.Write(backup, 0, backup.Length);
 					stateFile.Close();
 				}
 				
@@ -205,7 +205,7 @@ namespace FF2_WSC_SaveState_Editor
 						// HP and MP are written low byte first, so 300 becomes {0x2C, 0x01}. A
 						// value above 65535, or a negative one, needs more than two bytes, and
 						// reverseHex then throws IndexOutOfRangeException, which the catch below
-						// does not handle.
+						// handles.
 						byte[] reversedValue = reverseHex(int.Parse(value), 2);
 						buffer[index] = reversedValue[0];
 						buffer[index+1] = reversedValue[1];
@@ -213,12 +213,12 @@ namespace FF2_WSC_SaveState_Editor
 					else 
 					{
 						// byte.Parse accepts 0 to 255. Larger values raise OverflowException,
-						// which is not caught here either.
+						// which the catch below handles too.
 						buffer[((int) stats[stat])] = byte.Parse(value);
 					}
 				}
 				
-				catch (FormatException)
+				catch (SystemException)
 				{
 					string message = "Invalid value for " + character + "'s " + stat;
 					MessageBox.Show(message);
@@ -302,8 +302,8 @@ namespace FF2_WSC_SaveState_Editor
 			
 			else
 			{
-				buffer[statIndex] = Convert.ToByte(magicNums[""]);
-				return "NO SPELL";
+				buffer[statIndex] = Convert.ToByte(magicNums["NO MAGIC"]);
+				return "NO MAGIC";
 			}
 		}
 		
@@ -829,8 +829,56 @@ namespace FF2_WSC_SaveState_Editor
 			
 			// 0xB9E + 0x38 and 0xB9E + 0x48, the same distances used in the other three blocks.
 			char4.Add("Weapon Levels", 		0xBD6);
+			char4.Add("Level Claw", 		0xBD6);
+			char4.Add("Skill Claw", 		0xBD7);
+			char4.Add("Level Knife", 		0xBD8);
+			char4.Add("Skill Knife", 		0xBD9);
+			char4.Add("Level Sword", 		0xBDA);
+			char4.Add("Skill Sword", 		0xBDB);
+			char4.Add("Level Staff", 		0xBDC);
+			char4.Add("Skill Staff", 		0xBDD);
+			char4.Add("Level Axe", 			0xBDE);
+			char4.Add("Skill Axe", 			0xBDF);
+			char4.Add("Level Spear", 		0xBE0);
+			char4.Add("Skill Spear", 		0xBE1);
+			char4.Add("Level Bow", 			0xBE2);
+			char4.Add("Skill Bow", 			0xBE3);
+			char4.Add("Level Shield", 		0xBE4);
+			char4.Add("Skill Shield", 		0xBE5);
 			
 			char4.Add("Magic Levels", 		0xBE6);
+			char4.Add("Magic Slot 1 Skill",	0xBE6);
+			char4.Add("Magic Slot 1 Level", 0xBE7);
+			char4.Add("Magic Slot 2 Skill", 0xBE8);
+			char4.Add("Magic Slot 2 Level", 0xBE9);
+			char4.Add("Magic Slot 3 Skill", 0xBEA);
+			char4.Add("Magic Slot 3 Level", 0xBEB);
+			char4.Add("Magic Slot 4 Skill", 0xBEC);
+			char4.Add("Magic Slot 4 Level", 0xBED);
+			char4.Add("Magic Slot 5 Skill", 0xBEE);
+			char4.Add("Magic Slot 5 Level", 0xBEF);
+			char4.Add("Magic Slot 6 Skill", 0xBF0);
+			char4.Add("Magic Slot 6 Level", 0xBF1);
+			char4.Add("Magic Slot 7 Skill", 0xBF2);
+			char4.Add("Magic Slot 7 Level", 0xBF3);
+			char4.Add("Magic Slot 8 Skill", 0xBF4);
+			char4.Add("Magic Slot 8 Level", 0xBF5);
+			char4.Add("Magic Slot 9 Skill", 0xBF6);
+			char4.Add("Magic Slot 9 Level", 0xBF7);
+			char4.Add("Magic Slot 10 Skill",0xBF8);
+			char4.Add("Magic Slot 10 Level",0xBF9);
+			char4.Add("Magic Slot 11 Skill",0xBFA);
+			char4.Add("Magic Slot 11 Level",0xBFB);
+			char4.Add("Magic Slot 12 Skill",0xBFC);
+			char4.Add("Magic Slot 12 Level",0xBFD);
+			char4.Add("Magic Slot 13 Skill",0xBFE);
+			char4.Add("Magic Slot 13 Level",0xBFF);
+			char4.Add("Magic Slot 14 Skill",0xC00);
+			char4.Add("Magic Slot 14 Level",0xC01);
+			char4.Add("Magic Slot 15 Skill",0xC02);
+			char4.Add("Magic Slot 15 Level",0xC03);
+			char4.Add("Magic Slot 16 Skill",0xC04);
+			char4.Add("Magic Slot 16 Level",0xC05);
 			
 			// Keys are the CHAR1 to CHAR4 strings, so callers must pass those exact values to
 			// every lookup.
