@@ -11,6 +11,7 @@ namespace FF2_WSC_SaveState_Editor
 	public class MainForm : Form
 	{
 		private static readonly string TITLE = "Save State Editor";
+		private static readonly string FILTER = "Save states (*.sav)|*.sav|All files (*.*)|*.*";
 		private static readonly string[] CHARACTERS = { FF2SaveState.CHAR1, FF2SaveState.CHAR2, FF2SaveState.CHAR3, FF2SaveState.CHAR4 };
 		private static readonly string[] STATS = { "Current HP", "Max HP", "Current MP", "Max MP", "Power", "Agility", "Vigor", "Intelligence", "Soul", "Magic" };
 		private static readonly string[] EQUIPMENT = { "Right Hand", "Left Hand", "Head", "Body", "Arms", "Item 1", "Item 2" };
@@ -166,7 +167,7 @@ namespace FF2_WSC_SaveState_Editor
 		{
 			Button button = new Button();
 			button.Text = text;
-			button.SetBounds(MARGIN + column*COLUMN_WIDTH + LABEL_WIDTH, MARGIN + 17*ROW_HEIGHT, FIELD_WIDTH, ROW_HEIGHT);
+			button.SetBounds(MARGIN + column*COLUMN_WIDTH + LABEL_WIDTH, MARGIN + (STATS.Length + EQUIPMENT.Length)*ROW_HEIGHT, FIELD_WIDTH, ROW_HEIGHT);
 			button.Click += delegate
 			{
 				if (StoreState())
@@ -196,7 +197,7 @@ namespace FF2_WSC_SaveState_Editor
 		{
 			using (OpenFileDialog dialog = new OpenFileDialog())
 			{
-				dialog.Filter = "Save states (*.sav)|*.sav|All files (*.*)|*.*";
+				dialog.Filter = FILTER;
 				if (dialog.ShowDialog(this) == DialogResult.OK)
 				{
 					OpenState(dialog.FileName);
@@ -304,7 +305,7 @@ namespace FF2_WSC_SaveState_Editor
 			
 			using (SaveFileDialog dialog = new SaveFileDialog())
 			{
-				dialog.Filter = "Save states (*.sav)|*.sav|All files (*.*)|*.*";
+				dialog.Filter = FILTER;
 				if (dialog.ShowDialog(this) == DialogResult.OK)
 				{
 					try
