@@ -99,14 +99,20 @@ namespace FF2_WSC_SaveState_Editor
 			buffer = new byte[(int) stateFile.Length];
 			backup = new byte[(int) stateFile.Length];
 			
-			stateFile.Read(buffer, 0, (int) stateFile.Length);
-			// Copied right after reading, so backup holds the file contents before any edit.
-			Array.Copy(buffer, backup, backup.Length);
+			try
+			{
+				stateFile.Read(buffer, 0, (int) stateFile.Length);
+				// Copied right after reading, so backup holds the file contents before any edit.
+				Array.Copy(buffer, backup, backup.Length);
+			}
 			
-			// Closing here releases the file, so Save can reopen the same path with
-			// FileMode.Create.
-			stateFile.Close();
-			stateFile = null;
+			finally
+			{
+				// Closing here releases the file, also when reading fails, so Save can reopen the
+				// same path with FileMode.Create.
+				stateFile.Close();
+				stateFile = null;
+			}
 		}
 		
 		/// <summary>
@@ -148,6 +154,16 @@ namespace FF2_WSC_SaveState_Editor
 				string filename = ParseFileName(BACKUP_FILE);
 				MessageBox.Show("Error writing to " + filename + "!", "File Write Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
+			
+			finally
+			{
+				// A failed write skips the Close calls above, so the file is released here.
+				if (stateFile != null)
+				{
+					stateFile.Close();
+					stateFile = null;
+				}
+			}
 		}
 		
 		/// <summary>
@@ -160,9 +176,16 @@ namespace FF2_WSC_SaveState_Editor
 			// stateFileName is not changed, so Name still reports the file that was loaded.
 			stateFile = new BufferedStream(File.Open(fileName, FileMode.Create));
 			
-			stateFile.Write(buffer, 0, buffer.Length);
-			stateFile.Close();
-			stateFile = null;
+			try
+			{
+				stateFile.Write(buffer, 0, buffer.Length);
+			}
+			
+			finally
+			{
+				stateFile.Close();
+				stateFile = null;
+			}
 		}
 		
 		/// <summary>
