@@ -122,7 +122,7 @@ namespace FF2_WSC_SaveState_Editor
 		{
 			// This variable later holds the save file name as well, so the catch below can name
 			// whichever file failed.
-			string BACKUP_FILE = stateFileName + ".BAK";
+			string targetFile = stateFileName + ".BAK";
 			
 			try
 			{
@@ -130,7 +130,7 @@ namespace FF2_WSC_SaveState_Editor
 				// as they were when the file was opened.
 				if (doBackup)
 				{
-					stateFile = new BufferedStream(File.Open(BACKUP_FILE, FileMode.Create));
+					stateFile = new BufferedStream(File.Open(targetFile, FileMode.Create));
 					stateFile.Write(backup, 0, backup.Length);
 					stateFile.Close();
 				}
@@ -138,8 +138,8 @@ namespace FF2_WSC_SaveState_Editor
 				// Strips the four-character ".BAK" suffix, giving stateFileName again. This must
 				// stay after the backup write, so that a failure there reports the .BAK name and
 				// any later failure reports the save file name.
-				BACKUP_FILE = BACKUP_FILE.Substring(0, BACKUP_FILE.Length-4);
-				stateFile = new BufferedStream(File.Open(BACKUP_FILE, FileMode.Create));
+				targetFile = targetFile.Substring(0, targetFile.Length-4);
+				stateFile = new BufferedStream(File.Open(targetFile, FileMode.Create));
 			
 				stateFile.Write(buffer, 0, buffer.Length);
 				stateFile.Close();
@@ -151,7 +151,7 @@ namespace FF2_WSC_SaveState_Editor
 				// IOException and UnauthorizedAccessException both derive from SystemException and
 				// land here. The error is shown and not rethrown, so the caller cannot tell that
 				// the save failed.
-				string filename = ParseFileName(BACKUP_FILE);
+				string filename = ParseFileName(targetFile);
 				MessageBox.Show("Error writing to " + filename + "!", "File Write Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			
