@@ -207,7 +207,7 @@ namespace FF2_WSC_SaveState_Editor
 				if (stat.EndsWith("HP") || stat.EndsWith("MP"))
 				{
 					int index = ((int) stats[stat]);
-					return Convert.ToString(goodHex(buffer[index], buffer[index+1]));
+					return Convert.ToString(unreverseHex(buffer[index], buffer[index+1]));
 				}
 				
 				
@@ -465,16 +465,17 @@ namespace FF2_WSC_SaveState_Editor
 		/// </summary>
 		/// <param name="hexes">The numbers to convert.</param>
 		/// <returns>The combined value.</returns>
-		private static int goodHex(params int[] hexes)
+		private static int unreverseHex(params int[] hexes)
 		{
 			string normalHex = "";
 			
-			// The last argument is the most significant byte, matching reverseHex: goodHex(0x2C,
-			// 0x01) builds "012c" = 300.
+			// The last argument is the most significant byte, matching reverseHex:
+			// unreverseHex(0x2C, 0x01) builds "012c" = 300.
 			for (int i=hexes.Length-1; i>=0; i--)
 			{
-				// Pads single-digit bytes so each one contributes two characters. goodHex(0x05,
-				// 0x01) gives "0105" = 261, whereas without padding it would be "15" = 21.
+				// Pads single-digit bytes so each one contributes two characters.
+				// unreverseHex(0x05, 0x01) gives "0105" = 261, whereas without padding it would be
+				// "15" = 21.
 				if (hexes[i] <= 15)
 				{
 					normalHex += "0";
