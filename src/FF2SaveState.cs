@@ -440,8 +440,7 @@ namespace FF2_WSC_SaveState_Editor
 			// yields "2c", then "01".
 			for (int i=origHex.Length-1; i>=0; i-=2)
 			{
-				int start = i-1;
-				resultHex.Add(origHex.Substring(start, 2));
+				resultHex.Add(origHex.Substring(i-1, 2));
 			}
 			
 			byte[] result = new byte[bytesNeeded];
