@@ -79,7 +79,7 @@ namespace FF2_WSC_SaveState_Editor
 			get { return magicNums.Keys; }
 		}
 		
-		//getter for StateFileName
+		//getter for stateFileName
 		public string Name
 		{
 			get { return stateFileName; }
